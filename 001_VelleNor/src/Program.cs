@@ -1,5 +1,4 @@
 using System;
-using BECA; 
 
 namespace VelleNor
 {
@@ -36,9 +35,10 @@ namespace VelleNor
             // reports.
             System.Console.Write("LNA Temp: " + BecaTest.getLnaTemp() + "\n");
             System.Console.Write("Outdoor Temp: " + BecaTest.getOutTemp() + "\n");
-            System.Console.Write("Lab Temp: " + BecaTest.getLnaTemp() + "\n");
+            System.Console.Write("Lab Temp: " + BecaTest.getLabTemp() + "\n");
             // The version is read from the library and not from this program.
             System.Console.Write("Version: " + BecaTest.getVer() + "\n");
+            SetiClient.StartClient();
 
         }
     }

@@ -13,7 +13,7 @@ namespace VelleNor
             {
                 TcpClient client = new TcpClient();                 //initiate object for TcpClient
                 Console.WriteLine("Connecting.....");               //output status to console
-                client.Connect("203.0.113.10", 1420);               //connect to Raspberry Pi with port 1420
+                client.Connect(Environment.GetEnvironmentVariable("PI_HOST") ?? "203.0.113.10", 1420);   //connect to Raspberry Pi (PI_HOST) with port 1420
 
                 Console.WriteLine("Connected to Raspberry Pi port 1420!");  //status to console
 

@@ -37,7 +37,6 @@ namespace VelleNor
 
         public override bool getAzMoveDone()
         {
-            azMove = false;
             return azMove;
         }
 
