@@ -11,7 +11,7 @@ namespace VelleNor
         {
             try
             {
-                TcpClient client = new TcpClient();                 //initiate object for TcpClient
+                using TcpClient client = new TcpClient();           //initiate object for TcpClient, closed on any exit
                 Console.WriteLine("Connecting.....");               //output status to console
                 client.Connect(Environment.GetEnvironmentVariable("PI_HOST") ?? "203.0.113.10", 1420);   //connect to Raspberry Pi (PI_HOST) with port 1420
 
@@ -69,10 +69,9 @@ namespace VelleNor
                 client.Close();             //close the client
                 Console.WriteLine("Session closed!");           //output status to console
             }
-            catch (Exception e)             //if fail, output the stack trace
+            catch (Exception e)             //if fail, output the message and the stack trace
             {
-                // Only the stack trace is printed, not the exception message.
-                Console.WriteLine("Error... " + e.StackTrace);
+                Console.WriteLine("Error... " + e.Message + "\n" + e.StackTrace);
             }
         }
     }
