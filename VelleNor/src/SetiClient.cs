@@ -45,17 +45,12 @@ namespace VelleNor
                 Console.Write("F\n");
 
                 string setDishPosition = "setDishPosition";
-                NetworkStream netstream = client.GetStream();
-
-                ASCIIEncoding ase = new ASCIIEncoding();
-                byte[] ba1 = ase.GetBytes(setDishPosition);
+                byte[] ba1 = asen.GetBytes(setDishPosition);
                 Console.WriteLine("Transmitting \"setDishPosition\" to Raspberry Pi"); //state status to user
 
-                netstream.Write(ba1, 0, ba1.Length);
+                stream.Write(ba1, 0, ba1.Length);
 
                 byte[] rb = new byte[100];
-                // The reply is read through the first stream, which works because GetStream
-                // returns the same NetworkStream for one TcpClient as used for the write.
                 int n = stream.Read(rb, 0, 100);
                 Console.WriteLine("Receiving response from Raspberry Pi: ");    //output received message to console
                 for (int i = 0; i < n; i++)
